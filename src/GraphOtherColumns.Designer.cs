@@ -143,6 +143,7 @@ namespace GraphOther
             this.toolStripMenuItem_PageSetup.Name = "toolStripMenuItem_PageSetup";
             this.toolStripMenuItem_PageSetup.Size = new System.Drawing.Size(143, 22);
             this.toolStripMenuItem_PageSetup.Text = "Page &Setup";
+            this.toolStripMenuItem_PageSetup.Click += new System.EventHandler(this.toolStripMenuItem_PageSetup_Click);
             // 
             // toolStripMenuItem_Print
             // 

@@ -203,6 +203,34 @@ namespace GraphOther
                 dicVerticalLines.Add(gp, new LineItem("VerticalLine"));
                 Graph.MasterPane.InnerPaneGap = 1;
             }
+            // Each pane's chart is filled with the host's background image, drawn
+            // BackgroundTransparency percent transparent, or else with graphBackColor.
+            Image chartImage = null;
+            if (_BackgroundImage != null)
+            {
+                chartImage = new Bitmap(_BackgroundImage.Width, _BackgroundImage.Height);
+                using (Graphics g = Graphics.FromImage(chartImage))
+                using (ImageAttributes attributes = new ImageAttributes())
+                {
+                    ColorMatrix matrix = new ColorMatrix();
+                    matrix.Matrix33 = (100 - _BackgroundTransparency) / 100F;
+                    attributes.SetColorMatrix(matrix);
+                    g.DrawImage(_BackgroundImage, new Rectangle(0, 0, chartImage.Width, chartImage.Height), 0, 0, chartImage.Width, chartImage.Height, GraphicsUnit.Pixel, attributes);
+                }
+            }
+            foreach (GraphPane p in Graph.MasterPane.PaneList)
+            {
+                if (chartImage != null)
+                {
+                    // Stretched over the chart, or else tiled at the image's own size.
+                    p.Chart.Fill = new Fill(chartImage, WrapMode.Tile);
+                    p.Chart.Fill.IsScaled = _StretchBackground;
+                }
+                else
+                {
+                    p.Chart.Fill = new Fill(graphBackColor);
+                }
+            }
             Graph.MasterPane.IsCommonScaleFactor = true;
             Graph.MasterPane.IsAntiAlias = true;
             SetGraphLayout();
@@ -594,8 +622,15 @@ namespace GraphOther
             }
             catch (Exception ex)
             {
-                new PopupMessage("Failed saving graph as an image file." + Environment.NewLine + Environment.NewLine + ex.Message, 3);
+                PopupMessage p = new PopupMessage("Failed saving graph as an image file." + Environment.NewLine + Environment.NewLine + ex.Message, 3);
+                p.Location = new Point((this.Width / 2) - (p.Width / 2) + this.Location.X, (this.Height / 2) - (p.Height / 2) + this.Location.Y);
+                p.Show();
             }
+        }
+
+        private void toolStripMenuItem_PageSetup_Click(object sender, EventArgs e)
+        {
+            this.Graph.DoPageSetup();
         }
 
         private void toolStripMenuItem_Print_Click(object sender, EventArgs e)
