@@ -120,7 +120,7 @@ namespace GraphOther.Tests
         {
             foreach (Control c in root.Controls)
             {
-                if (c is T && (text == null || c.Text == text))
+                if (c is T && c.Text == text)
                 {
                     return (T)c;
                 }
