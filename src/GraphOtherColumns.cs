@@ -253,8 +253,7 @@ namespace GraphOther
 
         private void RefreshGraph()
         {
-            // With no column selected nothing is rebuilt, and the panes from the last refresh stay
-            // as they are.
+            // With no column selected the panes are rebuilt empty.
             if (GetSelectedColumns().Count > 0)
             {
                 SetupGraph();
@@ -367,6 +366,11 @@ namespace GraphOther
                 Graph.AxisChange();
                 Graph.Refresh();
             }
+            else
+            {
+                SetupGraph();
+                Graph.Refresh();
+            }
         }
 
         private void Graph_MouseMove(object sender, MouseEventArgs e)
@@ -377,8 +381,17 @@ namespace GraphOther
             GraphPane pane = null;
             object nearestObject = null;
             int pointIndex = 0;
+            // The last move's vertical lines are taken off first, so each pane holds one at most and
+            // the nearest point below is found on the column curves only.
+            foreach (GraphPane p in Graph.MasterPane.PaneList)
+            {
+                p.CurveList.Remove(dicVerticalLines[p]);
+            }
             // Only the pane is used from this call. The nearest point is found on that pane below.
-            Graph.MasterPane.FindNearestPaneObject(mousePt, this.Graph.CreateGraphics(), out pane, out nearestObject, out pointIndex);
+            using (Graphics g = this.Graph.CreateGraphics())
+            {
+                Graph.MasterPane.FindNearestPaneObject(mousePt, g, out pane, out nearestObject, out pointIndex);
+            }
             if (((pane != null) && pane.FindNearestPoint(mousePt, out curve, out index)))
             {
                 foreach (GraphPane p in Graph.MasterPane.PaneList)
@@ -449,8 +462,8 @@ namespace GraphOther
                         double d = Convert.ToDouble((this.RunData.Rows[0][col.ColumnName]).ToString());
                         // These are starting bounds. FindMinMaxValues replaces them with any row
                         // value below or above them.
-                        colMin = 99999;
-                        colMax = -99999;
+                        colMin = double.MaxValue;
+                        colMax = double.MinValue;
                         FindMinMaxValues(col.ColumnName.Trim(), ref colMin, ref colMax);
                         dicColumnGraphMin.Add(col.ColumnName.Trim(), colMin);
                         dicColumnGraphMax.Add(col.ColumnName.Trim(), colMax);
@@ -475,13 +488,13 @@ namespace GraphOther
                     }
                 }
             }
-            // 17 pixels are added to leave room for the sidebar's vertical scroll bar. Both
-            // branches assume at least one entry was added to leftPanel.
+            // 17 pixels are added to leave room for the sidebar's vertical scroll bar. With no
+            // entry in leftPanel the splitter stays where it is.
             if (leftPanel.VerticalScroll.Visible)
             {
                 this.splitContainer1.SplitterDistance += 17;
             }
-            else
+            else if (leftPanel.Controls.Count > 0)
             {
                 this.splitContainer1.SplitterDistance = leftPanel.Controls[0].Width + 7;
             }
@@ -537,12 +550,12 @@ namespace GraphOther
         private void GraphOtherColumns_Resize(object sender, EventArgs e)
         {
             // This keeps the splitter at the first entry's width plus 7, plus 17 more when the
-            // scroll bar shows. It needs at least one sidebar entry.
+            // scroll bar shows. With no sidebar entry it stays where it is.
             if (leftPanel.VerticalScroll.Visible && this.splitContainer1.SplitterDistance == (leftPanel.Controls[0].Width + 7))
             {
                 this.splitContainer1.SplitterDistance = (leftPanel.Controls[0].Width + 7 + 17);
             }
-            else
+            else if (leftPanel.Controls.Count > 0)
             {
                 this.splitContainer1.SplitterDistance = leftPanel.Controls[0].Width + 7;
             }

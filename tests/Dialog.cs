@@ -79,7 +79,7 @@ namespace GraphOther.Tests
         /// </summary>
         public static void Raise(Control control, string onMethod, EventArgs e)
         {
-            typeof(Control).GetMethod(onMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+            control.GetType().GetMethod(onMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
             Application.DoEvents();
         }
 

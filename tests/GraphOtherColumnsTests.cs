@@ -38,6 +38,12 @@ namespace GraphOther.Tests
                 string[] listed = Dialog.Field<FlowLayoutPanel>(dialog, "leftPanel").Controls.Cast<cSidebarColumnEntry>().Select(c => c.ColumnName).ToArray();
                 Assert.Equal(new[] { "Torque" }, listed);
             }
+            table.Columns.Remove("Torque");
+            using (GraphOtherColumns dialog = Dialog.Open(table))
+            {
+                Dialog.Raise(dialog, "OnResizeEnd", EventArgs.Empty);
+                Assert.Empty(Dialog.Field<FlowLayoutPanel>(dialog, "leftPanel").Controls);
+            }
         }
 
         [Fact]
@@ -102,6 +108,12 @@ namespace GraphOther.Tests
                 Assert.Equal("30", Dialog.Shown(Dialog.Entry(dialog, "A")));
                 Assert.Equal("300", Dialog.Shown(Dialog.Entry(dialog, "B")));
 
+                // Another move keeps one line a pane, and the line's own end is not a data point.
+                Dialog.Raise(graph, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, (int)onPoint.X, (int)onPoint.Y, 0));
+                Assert.All(graph.MasterPane.PaneList, pane => Assert.Equal(2, pane.CurveList.Count));
+                PointF lineEnd = graph.MasterPane.PaneList[1].GeneralTransform(3000, lines[graph.MasterPane.PaneList[1]].Points[0].Y, CoordType.AxisXYScale);
+                Dialog.Raise(graph, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, (int)lineEnd.X, (int)lineEnd.Y, 0));
+                Assert.Equal("", Dialog.Shown(Dialog.Entry(dialog, "B")));
                 Dialog.Raise(graph, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0));
                 Assert.Equal("", Dialog.Shown(Dialog.Entry(dialog, "A")));
                 Assert.All(graph.MasterPane.PaneList, pane => Assert.Equal(0, lines[pane].Points.Count));
