@@ -136,6 +136,9 @@ namespace GraphOther
             InitializeComponent();
 
             PopulateColumnList();
+            // The designer's default pane has no vertical line for MouseMove, so the panes are
+            // built here too.
+            SetupGraph();
         }
 
         private void SetGraphLayout()

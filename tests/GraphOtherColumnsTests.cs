@@ -118,6 +118,12 @@ namespace GraphOther.Tests
                 Assert.Equal("", Dialog.Shown(Dialog.Entry(dialog, "A")));
                 Assert.All(graph.MasterPane.PaneList, pane => Assert.Equal(0, lines[pane].Points.Count));
             }
+            // A host that shows the dialog without calling SetupGraph can hover it too.
+            using (GraphOtherColumns dialog = new GraphOtherColumns("run.csv", Dialog.Run(), "RPM", "Time", 1000, 5000))
+            {
+                dialog.Show();
+                Dialog.Raise(Dialog.Graph(dialog), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0));
+            }
         }
 
         [Fact]
