@@ -143,7 +143,7 @@ namespace GraphOther
 
         private void SetGraphLayout()
         {
-            using (Graphics g1 = this.CreateGraphics())
+            using (Graphics g = this.CreateGraphics())
             {
                 int[] rows = null;
                 float[] gaps = null;
@@ -151,10 +151,10 @@ namespace GraphOther
                 {
                     rows = new int[GetSelectedColumns().Count];
                     gaps = new float[rows.Length];
-                    for (int i1 = 0; i1 < rows.Length; i1++)
+                    for (int i = 0; i < rows.Length; i++)
                     {
-                        rows[i1] = 1;
-                        gaps[i1] = 1.0F;
+                        rows[i] = 1;
+                        gaps[i] = 1.0F;
                     }
                 }
                 else
@@ -168,7 +168,7 @@ namespace GraphOther
                 // With true, each entry of rows is the number of columns in one row. All entries
                 // are 1 and all proportions are equal, so the panes stack vertically at equal
                 // height. The rows array must match the pane count built in SetupGraph.
-                Graph.MasterPane.SetLayout(g1, true, rows, gaps);
+                Graph.MasterPane.SetLayout(g, true, rows, gaps);
             }
         }
 
