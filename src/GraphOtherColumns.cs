@@ -462,7 +462,7 @@ namespace GraphOther
                         // This parse of the first row acts as a numeric test. Any exception here,
                         // in FindMinMaxValues or on a duplicate trimmed name leaves the column out
                         // of the sidebar.
-                        double d = Convert.ToDouble((this.RunData.Rows[0][col.ColumnName]).ToString());
+                        Convert.ToDouble((this.RunData.Rows[0][col.ColumnName]).ToString());
                         // These are starting bounds. FindMinMaxValues replaces them with any row
                         // value below or above them.
                         colMin = double.MaxValue;
