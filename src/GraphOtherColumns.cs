@@ -651,10 +651,10 @@ namespace GraphOther
 
         private void toolStripMenuItem_Print_Click(object sender, EventArgs e)
         {
-            using (PrintDialog PrintDialog1 = new PrintDialog())
+            using (PrintDialog printDialog = new PrintDialog())
             {
-                PrintDialog1.Document = this.Graph.PrintDocument;
-                if (PrintDialog1.ShowDialog() == DialogResult.OK)
+                printDialog.Document = this.Graph.PrintDocument;
+                if (printDialog.ShowDialog() == DialogResult.OK)
                 {
                     this.Graph.PrintDocument.Print();
                     PopupMessage p = new PopupMessage("Graph printed to " + this.Graph.PrintDocument.PrinterSettings.PrinterName, 3);
@@ -666,13 +666,13 @@ namespace GraphOther
 
         private void toolStripMenuItem_PrintPreview_Click(object sender, EventArgs e)
         {
-            using (PrintPreviewDialog PrintPreviewDialog1 = new PrintPreviewDialog())
+            using (PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog())
             {
-                PrintPreviewDialog1.Document = this.Graph.PrintDocument;
+                printPreviewDialog.Document = this.Graph.PrintDocument;
 
-                PrintPreviewDialog1.SetBounds(0, 0, 800, 600);
-                PrintPreviewDialog1.UseAntiAlias = true;
-                PrintPreviewDialog1.ShowDialog();
+                printPreviewDialog.SetBounds(0, 0, 800, 600);
+                printPreviewDialog.UseAntiAlias = true;
+                printPreviewDialog.ShowDialog();
             }
         }
 
