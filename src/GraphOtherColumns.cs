@@ -410,14 +410,14 @@ namespace GraphOther
                     dicVerticalLines[p].Line.DashOn = 0;
                     dicVerticalLines[p].Label.IsVisible = false;
                 }
-                foreach (KeyValuePair<String, PointPairList> entries in this.dicColumnGraphData)
+                foreach (KeyValuePair<String, PointPairList> entry in this.dicColumnGraphData)
                 {
-                    if (leftPanel.Controls[entries.Key].GetType() == typeof(cSidebarColumnEntry))
+                    if (leftPanel.Controls[entry.Key].GetType() == typeof(cSidebarColumnEntry))
                     {
                         // The hovered point's index is used to read every column's scaled list,
                         // whatever pane or mode the point came from.
-                        double realValue = Math.Round(entries.Value[index].Y, 2);
-                        cSidebarColumnEntry c = (cSidebarColumnEntry)leftPanel.Controls[entries.Key.Trim()];
+                        double realValue = Math.Round(entry.Value[index].Y, 2);
+                        cSidebarColumnEntry c = (cSidebarColumnEntry)leftPanel.Controls[entry.Key.Trim()];
                         double cMin = dicColumnGraphMin[c.Name.Trim()];
                         double cMax = dicColumnGraphMax[c.Name.Trim()];
                         // This turns the scaled percent back into column units: cMin + (cMax -
@@ -429,11 +429,11 @@ namespace GraphOther
             }
             else
             {
-                foreach (KeyValuePair<String, PointPairList> entries in this.dicColumnGraphData)
+                foreach (KeyValuePair<String, PointPairList> entry in this.dicColumnGraphData)
                 {
-                    if (leftPanel.Controls[entries.Key].GetType() == typeof(cSidebarColumnEntry))
+                    if (leftPanel.Controls[entry.Key].GetType() == typeof(cSidebarColumnEntry))
                     {
-                        cSidebarColumnEntry c = (cSidebarColumnEntry)leftPanel.Controls[entries.Key.Trim()];
+                        cSidebarColumnEntry c = (cSidebarColumnEntry)leftPanel.Controls[entry.Key.Trim()];
                         c.DisplayValue = "";
                     }
                 }
